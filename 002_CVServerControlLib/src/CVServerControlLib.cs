@@ -1,0 +1,338 @@
+#pragma warning disable 1591
+
+namespace CVServerControlLib {
+    
+    /// <summary>
+    /// Callback object that the event source calls through the connection point; each instance
+    /// forwards to the one handler stored on it.
+    /// </summary>
+    [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
+    public sealed class _ICVServerEvents2_SinkHelper : _ICVServerEvents2 {
+        
+        // The cookie returned when this sink was advised to the connection point.
+        public int m_dwCookie;
+        
+        // Holds the delegate to fire when an OnLicenseInfoUpdate2 event is raised.
+        public _ICVServerEvents2_OnLicenseInfoUpdate2EventHandler m_OnLicenseInfoUpdate2Delegate;
+        
+        // Holds the delegate to fire when an OnSystemStatsUpdate2 event is raised.
+        public _ICVServerEvents2_OnSystemStatsUpdate2EventHandler m_OnSystemStatsUpdate2Delegate;
+        
+        // Calls the event methods on the delegates.
+        [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1030:UseEventsWhereAppropriate")]
+        public void OnLicenseInfoUpdate2(string name, string type, int status, string description, object first, object second, object third, object fourth) {
+            // A sink has only one of its two delegates set, so the other event method finds null
+            // and does nothing.
+            if ((this.m_OnLicenseInfoUpdate2Delegate != null)) {
+                this.m_OnLicenseInfoUpdate2Delegate(name, type, status, description, first, second, third, fourth);
+            }
+        }
+        
+        [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1030:UseEventsWhereAppropriate")]
+        public void OnSystemStatsUpdate2(double first, double second, double third, double fourth, double fifth, double sixth, double seventh, double eighth, System.DateTime timestamp) {
+            if ((this.m_OnSystemStatsUpdate2Delegate != null)) {
+                this.m_OnSystemStatsUpdate2Delegate(first, second, third, fourth, fifth, sixth, seventh, eighth, timestamp);
+            }
+        }
+        
+        /// <summary>
+        /// A new sink starts with no cookie and no handlers; the provider fills in the cookie and a
+        /// single delegate after Advise.
+        /// </summary>
+        internal _ICVServerEvents2_SinkHelper() {
+            this.m_dwCookie = 0;
+            this.m_OnLicenseInfoUpdate2Delegate = null;
+            this.m_OnSystemStatsUpdate2Delegate = null;
+        }
+    }
+    
+    // Handles raising events for specific sink interfaces.
+    internal sealed partial class _ICVServerEvents2_EventProvider : System.IDisposable {
+        
+        private void Init() {
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp = null;
+            // Fixed identifier of the event interface whose connection point is requested from the
+            // container.
+            System.Guid tmpGuid = new System.Guid(new byte[] { 185, 142, 210, 236, 178, 133, 116, 68, 149, 179, 250, 122, 160, 30, 83, 6 });
+            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref tmpGuid, out tmp);
+            // Holds the connection point until the last handler is removed, when it is released
+            // through Marshal.ReleaseComObject.
+            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmp));
+            this.m_aEventSinkHelpers = new System.Collections.ArrayList();
+        }
+        
+        public void add_OnLicenseInfoUpdate2(_ICVServerEvents2_OnLicenseInfoUpdate2EventHandler value) {
+            bool f = false;
+            try {
+                // Every add and remove locks on this provider, so Init, the sink list and the
+                // connection point change under one lock.
+                System.Threading.Monitor.Enter(this, ref f);
+                // The connection point and the sink list are created lazily on the first
+                // subscription, and again after the last unsubscription has cleared them.
+                if ((this.m_ConnectionPoint == null)) {
+                    this.Init();
+                }
+                _ICVServerEvents2_SinkHelper eventSink = new _ICVServerEvents2_SinkHelper();
+                int tmp = 0;
+                // Each handler gets its own sink and its own Advise call, so the source keeps one
+                // connection per subscribed handler, not one per provider.
+                this.m_ConnectionPoint.Advise(eventSink, out tmp);
+                // The cookie is kept on the sink because Unadvise needs exactly this value to
+                // detach the same connection later.
+                eventSink.m_dwCookie = tmp;
+                eventSink.m_OnLicenseInfoUpdate2Delegate = value;
+                // The sink is added to the list only after Advise returns; if Advise throws,
+                // nothing is recorded, and the finally block still releases the lock.
+                this.m_aEventSinkHelpers.Add(eventSink);
+            }
+            finally {
+                // Exit runs only if Enter really took the lock, so an exception during Enter does
+                // not cause an unbalanced Exit.
+                if (f) {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
+        
+        public void remove_OnLicenseInfoUpdate2(_ICVServerEvents2_OnLicenseInfoUpdate2EventHandler value) {
+            bool f = false;
+            try {
+                System.Threading.Monitor.Enter(this, ref f);
+                // The list is null before the first add and after the last remove, so removing a
+                // handler that was never added does nothing.
+                if ((this.m_aEventSinkHelpers != null)) {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    int index = 0;
+                    for (; (index < count); index = (index + 1)) {
+                        _ICVServerEvents2_SinkHelper sinkHelper = ((_ICVServerEvents2_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                        // Matching uses delegate equality, so only a sink created for this same
+                        // handler is removed; the null check skips sinks that were advised for the
+                        // other event of this interface.
+                        if (((sinkHelper.m_OnLicenseInfoUpdate2Delegate != null) 
+                                    && sinkHelper.m_OnLicenseInfoUpdate2Delegate.Equals(value))) {
+                            this.m_aEventSinkHelpers.RemoveAt(index);
+                            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                            // count was read before RemoveAt, so a value of 1 means the list is
+                            // now empty; only then is the connection point released and both
+                            // fields reset, so the next add calls Init again.
+                            if ((count == 1)) {
+                                System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            // Only the first matching sink is removed per call; a handler added
+                            // twice needs two removes. Breaking also keeps the loop from indexing
+                            // past the shortened list.
+                            break;
+                        }
+                    }
+                }
+            }
+            finally {
+                if (f) {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
+        
+        public void add_OnSystemStatsUpdate2(_ICVServerEvents2_OnSystemStatsUpdate2EventHandler value) {
+            bool f = false;
+            try {
+                System.Threading.Monitor.Enter(this, ref f);
+                if ((this.m_ConnectionPoint == null)) {
+                    this.Init();
+                }
+                _ICVServerEvents2_SinkHelper eventSink = new _ICVServerEvents2_SinkHelper();
+                int tmp = 0;
+                this.m_ConnectionPoint.Advise(eventSink, out tmp);
+                eventSink.m_dwCookie = tmp;
+                eventSink.m_OnSystemStatsUpdate2Delegate = value;
+                this.m_aEventSinkHelpers.Add(eventSink);
+            }
+            finally {
+                if (f) {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
+        
+        public void remove_OnSystemStatsUpdate2(_ICVServerEvents2_OnSystemStatsUpdate2EventHandler value) {
+            bool f = false;
+            try {
+                System.Threading.Monitor.Enter(this, ref f);
+                if ((this.m_aEventSinkHelpers != null)) {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    int index = 0;
+                    for (; (index < count); index = (index + 1)) {
+                        _ICVServerEvents2_SinkHelper sinkHelper = ((_ICVServerEvents2_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                        if (((sinkHelper.m_OnSystemStatsUpdate2Delegate != null) 
+                                    && sinkHelper.m_OnSystemStatsUpdate2Delegate.Equals(value))) {
+                            this.m_aEventSinkHelpers.RemoveAt(index);
+                            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                            if ((count == 1)) {
+                                System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+                    }
+                }
+            }
+            finally {
+                if (f) {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
+        
+        public _ICVServerEvents2_EventProvider(object container) {
+            // The container is held only through a weak reference, so this provider does not keep
+            // it alive; Init reads Target, which is null once the container has been collected.
+            this.m_wkConnectionPointContainer = new System.WeakReference(((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(container)), false);
+        }
+        
+        // Dispose
+        public void Dispose() {
+            // Dispose and the finalizer share the same cleanup; SuppressFinalize then stops it
+            // from running a second time.
+            this.Finalize();
+            System.GC.SuppressFinalize(this);
+        }
+    }
+
+    // Handles raising events for specific sink interfaces.
+    internal sealed partial class _ICVServerEvents3_EventProvider : System.IDisposable {
+        
+        private void Init() {
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp = null;
+            // Fixed identifier of the second event interface; everything else mirrors the provider
+            // above.
+            System.Guid tmpGuid = new System.Guid(new byte[] { 201, 9, 19, 169, 216, 249, 21, 70, 182, 114, 48, 212, 33, 40, 245, 95 });
+            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref tmpGuid, out tmp);
+            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmp));
+            this.m_aEventSinkHelpers = new System.Collections.ArrayList();
+        }
+        
+        public void add_OnEntityConfigChange(_ICVServerEvents3_OnEntityConfigChangeEventHandler value) {
+            bool f = false;
+            try {
+                System.Threading.Monitor.Enter(this, ref f);
+                if ((this.m_ConnectionPoint == null)) {
+                    this.Init();
+                }
+                // As above, one sink and one Advise per handler; the cookie is stored for the
+                // matching Unadvise.
+                _ICVServerEvents3_SinkHelper eventSink = new _ICVServerEvents3_SinkHelper();
+                int tmp = 0;
+                this.m_ConnectionPoint.Advise(eventSink, out tmp);
+                eventSink.m_dwCookie = tmp;
+                eventSink.m_OnEntityConfigChangeDelegate = value;
+                this.m_aEventSinkHelpers.Add(eventSink);
+            }
+            finally {
+                if (f) {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
+        
+        public void remove_OnEntityConfigChange(_ICVServerEvents3_OnEntityConfigChangeEventHandler value) {
+            bool f = false;
+            try {
+                System.Threading.Monitor.Enter(this, ref f);
+                if ((this.m_aEventSinkHelpers != null)) {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    int index = 0;
+                    for (; (index < count); index = (index + 1)) {
+                        _ICVServerEvents3_SinkHelper sinkHelper = ((_ICVServerEvents3_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                        if (((sinkHelper.m_OnEntityConfigChangeDelegate != null) 
+                                    && sinkHelper.m_OnEntityConfigChangeDelegate.Equals(value))) {
+                            this.m_aEventSinkHelpers.RemoveAt(index);
+                            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                            // As above, count is taken before the removal, so 1 means the last
+                            // sink just left, and the connection point is released.
+                            if ((count == 1)) {
+                                System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+                    }
+                }
+            }
+            finally {
+                if (f) {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
+        
+        public void add_OnStoragePoolInfoUpdate(_ICVServerEvents3_OnStoragePoolInfoUpdateEventHandler value) {
+            bool f = false;
+            try {
+                System.Threading.Monitor.Enter(this, ref f);
+                if ((this.m_ConnectionPoint == null)) {
+                    this.Init();
+                }
+                _ICVServerEvents3_SinkHelper eventSink = new _ICVServerEvents3_SinkHelper();
+                int tmp = 0;
+                this.m_ConnectionPoint.Advise(eventSink, out tmp);
+                eventSink.m_dwCookie = tmp;
+                eventSink.m_OnStoragePoolInfoUpdateDelegate = value;
+                this.m_aEventSinkHelpers.Add(eventSink);
+            }
+            finally {
+                if (f) {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
+        
+        public void remove_OnStoragePoolInfoUpdate(_ICVServerEvents3_OnStoragePoolInfoUpdateEventHandler value) {
+            bool f = false;
+            try {
+                System.Threading.Monitor.Enter(this, ref f);
+                if ((this.m_aEventSinkHelpers != null)) {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    int index = 0;
+                    for (; (index < count); index = (index + 1)) {
+                        _ICVServerEvents3_SinkHelper sinkHelper = ((_ICVServerEvents3_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                        if (((sinkHelper.m_OnStoragePoolInfoUpdateDelegate != null) 
+                                    && sinkHelper.m_OnStoragePoolInfoUpdateDelegate.Equals(value))) {
+                            this.m_aEventSinkHelpers.RemoveAt(index);
+                            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                            if ((count == 1)) {
+                                System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+                    }
+                }
+            }
+            finally {
+                if (f) {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
+        
+        public _ICVServerEvents3_EventProvider(object container) {
+            // Weak reference to the container, as in the provider above; it does not keep the
+            // container alive.
+            this.m_wkConnectionPointContainer = new System.WeakReference(((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(container)), false);
+        }
+        
+        // Dispose
+        public void Dispose() {
+            // Shared cleanup with the finalizer, which is then suppressed so it runs only once.
+            this.Finalize();
+            System.GC.SuppressFinalize(this);
+        }
+    }
+}
+#pragma warning restore 1591
