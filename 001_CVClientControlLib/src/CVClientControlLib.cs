@@ -26,6 +26,54 @@ namespace CVClientControlLib
 		// CVClientControlLib.MouseButtons.CVV_MB_RIGHT
 		CVV_MB_RIGHT = 2
 	}
+	// CVClientControlLib.ViewOptions (enum)
+	public enum ViewOptions
+	{
+	}
+	// CVClientControlLib.ConnectResults (enum)
+	public enum ConnectResults
+	{
+	}
+	// CVClientControlLib.TimeZoneType (enum)
+	public enum TimeZoneType
+	{
+	}
+	// CVClientControlLib.DewarpOptions (enum)
+	public enum DewarpOptions
+	{
+	}
+	// CVClientControlLib.DewarpViewType (enum)
+	public enum DewarpViewType
+	{
+	}
+	// CVClientControlLib.CompressionType (enum)
+	public enum CompressionType
+	{
+	}
+	// CVClientControlLib.VideoOverlay (enum)
+	public enum VideoOverlay
+	{
+	}
+	// CVClientControlLib.VideoOverlayPosition (enum)
+	public enum VideoOverlayPosition
+	{
+	}
+	// CVClientControlLib.Transcoder (enum)
+	public enum Transcoder
+	{
+	}
+	// CVClientControlLib.VideoRendererOption (enum)
+	public enum VideoRendererOption
+	{
+	}
+	// CVClientControlLib.LocalRecordingArgs (struct)
+	public struct LocalRecordingArgs
+	{
+	}
+	// CVClientControlLib.MediaEncryptionArgs (struct)
+	public struct MediaEncryptionArgs
+	{
+	}
 
 	// CVClientControlLib._ICVVideoEvents (interface)
 	[ComImport]
@@ -106,6 +154,39 @@ namespace CVClientControlLib
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void OnPlaybackPositionUpdate([In] DateTime date);
 	}
+
+	// CVClientControlLib._ICVVideoEvents_OnLostConnectionEventHandler (delegate)
+	public delegate void _ICVVideoEvents_OnLostConnectionEventHandler();
+	// CVClientControlLib._ICVVideoEvents_OnFailedConnectionEventHandler (delegate)
+	public delegate void _ICVVideoEvents_OnFailedConnectionEventHandler(int Reason);
+	// CVClientControlLib._ICVVideoEvents_OnConnectedEventHandler (delegate)
+	public delegate void _ICVVideoEvents_OnConnectedEventHandler();
+	// CVClientControlLib._ICVVideoEvents_OnMouseDownEventHandler (delegate)
+	public delegate void _ICVVideoEvents_OnMouseDownEventHandler(MouseButtons Button);
+	// CVClientControlLib._ICVVideoEvents_OnMouseUpEventHandler (delegate)
+	public delegate void _ICVVideoEvents_OnMouseUpEventHandler(MouseButtons Button);
+	// CVClientControlLib._ICVVideoEvents_OnMouseMoveEventHandler (delegate)
+	public delegate void _ICVVideoEvents_OnMouseMoveEventHandler(short X, short Y);
+	// CVClientControlLib._ICVVideoEvents_OnMouseDblClkEventHandler (delegate)
+	public delegate void _ICVVideoEvents_OnMouseDblClkEventHandler(MouseButtons Button);
+	// CVClientControlLib._ICVVideoEvents_OnExportProgressEventHandler (delegate)
+	public delegate void _ICVVideoEvents_OnExportProgressEventHandler(uint exportId, DateTime Position);
+	// CVClientControlLib._ICVVideoEvents_OnExportStatusEventHandler (delegate)
+	public delegate void _ICVVideoEvents_OnExportStatusEventHandler(uint exportId, ExportStatus ExportStatus, string error);
+	// CVClientControlLib._ICVVideoEvents_OnPlaybackStreamEndEventHandler (delegate)
+	public delegate void _ICVVideoEvents_OnPlaybackStreamEndEventHandler(DateTime Position);
+	// CVClientControlLib._ICVVideoEvents_OnCameraStatusChangedEventHandler (delegate)
+	public delegate void _ICVVideoEvents_OnCameraStatusChangedEventHandler(int CameraStatus);
+	// CVClientControlLib._ICVVideoEvents_OnThumbnailSearchResultEventHandler (delegate)
+	public delegate void _ICVVideoEvents_OnThumbnailSearchResultEventHandler(DateTime ThumbnailStart, DateTime ThumbnailEnd, object Thumbnail, bool isLast, string error);
+	// CVClientControlLib._ICVVideoEvents_OnPresetNameListChangeEventHandler (delegate)
+	public delegate void _ICVVideoEvents_OnPresetNameListChangeEventHandler(object PresetNameList);
+	// CVClientControlLib._ICVVideoEvents_OnQuickTrackStatusEventHandler (delegate)
+	public delegate void _ICVVideoEvents_OnQuickTrackStatusEventHandler(bool Success, string error);
+	// CVClientControlLib._ICVVideoEvents_OnLocalRecordingCompletedEventHandler (delegate)
+	public delegate void _ICVVideoEvents_OnLocalRecordingCompletedEventHandler();
+	// CVClientControlLib._ICVVideoEvents2_OnPlaybackPositionUpdateEventHandler (delegate)
+	public delegate void _ICVVideoEvents2_OnPlaybackPositionUpdateEventHandler(DateTime date);
 }
 
 namespace CVClientControlLib
@@ -135,6 +216,11 @@ namespace CVClientControlLib
 	// CVClientControlLib._ICVVideoEvents2_EventProvider (class)
 	internal sealed partial class _ICVVideoEvents2_EventProvider : IDisposable
 	{
+		// The event source, the connection point found on it, and one sink helper per handler.
+		private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
+		private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
+		private System.Collections.ArrayList m_aEventSinkHelpers;
+
 		/// <summary>
 		/// Prepares the connection point and a fresh list of sinks; called only while the monitor
 		/// on this provider is held.
@@ -246,6 +332,35 @@ namespace CVClientControlLib
 		{
 			Finalize();
 			GC.SuppressFinalize(this);
+		}
+
+		/// <summary>
+		/// The cleanup that Dispose calls: unadvises every listed sink and releases the connection
+		/// point. As in a finalizer, a failure here is swallowed.
+		/// </summary>
+		public void Finalize()
+		{
+			Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint != null)
+				{
+					int count = m_aEventSinkHelpers.Count;
+					for (int num = 0; num < count; num++)
+					{
+						_ICVVideoEvents2_SinkHelper helper = (_ICVVideoEvents2_SinkHelper)m_aEventSinkHelpers[num];
+						m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+					}
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+				}
+			}
+			catch (Exception)
+			{
+			}
+			finally
+			{
+				Monitor.Exit(this);
+			}
 		}
 	}
 

@@ -10,6 +10,13 @@ namespace CVClientControlLib
 	[TypeLibType(((short)(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FRestricted | TypeLibTypeFlags.FNonExtensible)))]
 	internal sealed partial class _ICVVideoEvents_EventProvider : IDisposable
 	{
+		#region Fields
+		// The event source, the connection point found on it, and one sink helper per handler.
+		private IConnectionPointContainer m_ConnectionPointContainer;
+		private IConnectionPoint m_ConnectionPoint;
+		private System.Collections.ArrayList m_aEventSinkHelpers;
+		#endregion
+
 		#region _ICVVideoEvents_EventProvider()
 		/// <summary>
 		/// Wraps the event source of the embedded control. No connection to it is made until the
@@ -40,6 +47,32 @@ namespace CVClientControlLib
 			// The finalizer has just run above, so this keeps the garbage collector from running
 			// it a second time.
 			GC.SuppressFinalize(this);
+		}
+		#endregion
+
+		#region ~_ICVVideoEvents_EventProvider()
+		// Unadvises every listed sink and releases the connection point; Dispose reaches it
+		// through Object.Finalize. A finalizer must not throw, so a failure here is swallowed.
+		~_ICVVideoEvents_EventProvider()
+		{
+			lock(this)
+			{
+				try
+				{
+					if( m_ConnectionPoint == null ) return;
+
+					int Count = m_aEventSinkHelpers.Count;
+					for( int index = 0; index < Count; ++index )
+					{
+						_ICVVideoEvents_SinkHelper sinkHelper = (_ICVVideoEvents_SinkHelper)m_aEventSinkHelpers[index];
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					}
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+				}
+				catch( Exception )
+				{
+				}
+			}
 		}
 		#endregion
 

@@ -50,6 +50,12 @@ namespace CVServerControlLib {
     // Handles raising events for specific sink interfaces.
     internal sealed partial class _ICVServerEvents2_EventProvider : System.IDisposable {
         
+        // The event source, held weakly; the connection point found on it; one sink helper per
+        // handler.
+        private System.WeakReference m_wkConnectionPointContainer;
+        private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
+        private System.Collections.ArrayList m_aEventSinkHelpers;
+
         private void Init() {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp = null;
             // Fixed identifier of the event interface whose connection point is requested from the
@@ -200,11 +206,77 @@ namespace CVServerControlLib {
             this.Finalize();
             System.GC.SuppressFinalize(this);
         }
+        
+        /// <summary>
+        /// The cleanup that Dispose calls: unadvises every listed sink and releases the connection
+        /// point. As in a finalizer, a failure here is swallowed.
+        /// </summary>
+        public void Finalize() {
+            bool f = false;
+            try {
+                System.Threading.Monitor.Enter(this, ref f);
+                if (this.m_ConnectionPoint != null) {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int index = 0; index < count; index++) {
+                        _ICVServerEvents2_SinkHelper sinkHelper = (_ICVServerEvents2_SinkHelper)this.m_aEventSinkHelpers[index];
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                }
+            }
+            catch (System.Exception) {
+            }
+            finally {
+                if (f) {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
+    }
+
+    /// <summary>
+    /// Callback object for the third event interface, like the one above: each instance forwards
+    /// to the one handler stored on it.
+    /// </summary>
+    [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
+    public sealed class _ICVServerEvents3_SinkHelper : _ICVServerEvents3 {
+        
+        // The cookie returned when this sink was advised to the connection point.
+        public int m_dwCookie;
+        
+        public _ICVServerEvents3_OnEntityConfigChangeEventHandler m_OnEntityConfigChangeDelegate;
+        
+        public _ICVServerEvents3_OnStoragePoolInfoUpdateEventHandler m_OnStoragePoolInfoUpdateDelegate;
+        
+        public void OnEntityConfigChange() {
+            if ((this.m_OnEntityConfigChangeDelegate != null)) {
+                this.m_OnEntityConfigChangeDelegate();
+            }
+        }
+        
+        public void OnStoragePoolInfoUpdate() {
+            if ((this.m_OnStoragePoolInfoUpdateDelegate != null)) {
+                this.m_OnStoragePoolInfoUpdateDelegate();
+            }
+        }
+        
+        internal _ICVServerEvents3_SinkHelper() {
+            this.m_dwCookie = 0;
+            this.m_OnEntityConfigChangeDelegate = null;
+            this.m_OnStoragePoolInfoUpdateDelegate = null;
+        }
     }
 
     // Handles raising events for specific sink interfaces.
     internal sealed partial class _ICVServerEvents3_EventProvider : System.IDisposable {
         
+        // The event source, held weakly; the connection point found on it; one sink helper per
+        // handler.
+        private System.WeakReference m_wkConnectionPointContainer;
+        private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
+        private System.Collections.ArrayList m_aEventSinkHelpers;
+
         private void Init() {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp = null;
             // Fixed identifier of the second event interface; everything else mirrors the provider
@@ -332,6 +404,32 @@ namespace CVServerControlLib {
             // Shared cleanup with the finalizer, which is then suppressed so it runs only once.
             this.Finalize();
             System.GC.SuppressFinalize(this);
+        }
+        
+        /// <summary>
+        /// The cleanup that Dispose calls: unadvises every listed sink and releases the connection
+        /// point. As in a finalizer, a failure here is swallowed.
+        /// </summary>
+        public void Finalize() {
+            bool f = false;
+            try {
+                System.Threading.Monitor.Enter(this, ref f);
+                if (this.m_ConnectionPoint != null) {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int index = 0; index < count; index++) {
+                        _ICVServerEvents3_SinkHelper sinkHelper = (_ICVServerEvents3_SinkHelper)this.m_aEventSinkHelpers[index];
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                }
+            }
+            catch (System.Exception) {
+            }
+            finally {
+                if (f) {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
         }
     }
 }

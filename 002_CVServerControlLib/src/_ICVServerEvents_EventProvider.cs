@@ -9,6 +9,12 @@ namespace CVServerControlLib {
     internal sealed partial class _ICVServerEvents_EventProvider
         : IDisposable
     {
+        // The event source, held weakly; the connection point found on it; one sink helper per
+        // handler.
+        private WeakReference m_wkConnectionPointContainer;
+        private IConnectionPoint m_ConnectionPoint;
+        private ArrayList m_aEventSinkHelpers;
+
         // Methods for adding and removing event handlers.
         private void Init()
         {
@@ -1294,6 +1300,39 @@ namespace CVServerControlLib {
             // SuppressFinalize comes after Finalize, so if Finalize throws, the object stays
             // registered for finalization.
             GC.SuppressFinalize(this); 
+        }
+
+        /// <summary>
+        /// The cleanup that Dispose calls: unadvises every listed sink and releases the connection
+        /// point. As in a finalizer, a failure here is swallowed.
+        /// </summary>
+        public void Finalize()
+        {
+            bool f = false;
+            try
+            {
+                System.Threading.Monitor.Enter(this, ref f);
+                if (this.m_ConnectionPoint != null)
+                {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int index = 0; index < count; index++)
+                    {
+                        _ICVServerEvents_SinkHelper sinkHelper = (_ICVServerEvents_SinkHelper)this.m_aEventSinkHelpers[index];
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                }
+            }
+            catch (Exception)
+            {
+            }
+            finally
+            {
+                if (f)
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
         }
     }
 } 

@@ -11,6 +11,34 @@ namespace CVServerControlLib
     [ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FHidden)]
     public sealed partial class _ICVServerEvents_SinkHelper : _ICVServerEvents
     {
+        // The cookie returned when this sink was advised to the connection point.
+        public int m_dwCookie;
+
+        // One delegate per event; the provider sets only the one its handler is for.
+        public _ICVServerEvents_OnConnectionLostEventHandler m_OnConnectionLostDelegate;
+        public _ICVServerEvents_OnMotionEventHandler m_OnMotionDelegate;
+        public _ICVServerEvents_OnAlarmEventHandler m_OnAlarmDelegate;
+        public _ICVServerEvents_OnSyncLostEventHandler m_OnSyncLostDelegate;
+        public _ICVServerEvents_OnSyncGainedEventHandler m_OnSyncGainedDelegate;
+        public _ICVServerEvents_OnConnectionGainedEventHandler m_OnConnectionGainedDelegate;
+        public _ICVServerEvents_OnSmartSearchProgressEventHandler m_OnSmartSearchProgressDelegate;
+        public _ICVServerEvents_OnSmartSearchResultEventHandler m_OnSmartSearchResultDelegate;
+        public _ICVServerEvents_OnSystemStatsUpdateEventHandler m_OnSystemStatsUpdateDelegate;
+        public _ICVServerEvents_OnVolumeInfoUpdateEventHandler m_OnVolumeInfoUpdateDelegate;
+        public _ICVServerEvents_OnLicenseInfoUpdateEventHandler m_OnLicenseInfoUpdateDelegate;
+        public _ICVServerEvents_OnConnectionInfoUpdateEventHandler m_OnConnectionInfoUpdateDelegate;
+        public _ICVServerEvents_OnEventInfoUpdateEventHandler m_OnEventInfoUpdateDelegate;
+        public _ICVServerEvents_OnCameraInfoUpdateEventHandler m_OnCameraInfoUpdateDelegate;
+        public _ICVServerEvents_OnSnapshotResultEventHandler m_OnSnapshotResultDelegate;
+        public _ICVServerEvents_OnEventDaysUpdateEventHandler m_OnEventDaysUpdateDelegate;
+        public _ICVServerEvents_OnVideoDaysUpdateEventHandler m_OnVideoDaysUpdateDelegate;
+        public _ICVServerEvents_OnLogEventsResultEventHandler m_OnLogEventsResultDelegate;
+        public _ICVServerEvents_OnDeleteVideoFilesResultEventHandler m_OnDeleteVideoFilesResultDelegate;
+        public _ICVServerEvents_OnAdminServiceTaskResultEventHandler m_OnAdminServiceTaskResultDelegate;
+        public _ICVServerEvents_OnServiceStartupEventHandler m_OnServiceStartupDelegate;
+        public _ICVServerEvents_OnServiceHeartbeatEventHandler m_OnServiceHeartbeatDelegate;
+        public _ICVServerEvents_OnServiceShutdownEventHandler m_OnServiceShutdownDelegate;
+
         /// <summary>
         /// Called by the server to indicate that the connection the server has to one or more of the enabled services instance that connects, or, a session has
         /// been disconnected.
