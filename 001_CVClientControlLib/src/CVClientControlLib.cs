@@ -187,6 +187,42 @@ namespace CVClientControlLib
 	public delegate void _ICVVideoEvents_OnLocalRecordingCompletedEventHandler();
 	// CVClientControlLib._ICVVideoEvents2_OnPlaybackPositionUpdateEventHandler (delegate)
 	public delegate void _ICVVideoEvents2_OnPlaybackPositionUpdateEventHandler(DateTime date);
+
+	// CVClientControlLib._ICVVideoEvents_Event (interface)
+	// How .NET code subscribes to the events of _ICVVideoEvents: the COM runtime creates the provider
+	// named here for the event source and sends each add and remove of these events to it.
+	[ComEventInterface(typeof(_ICVVideoEvents), typeof(_ICVVideoEvents_EventProvider))]
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
+	[ComVisible(false)]
+	public interface _ICVVideoEvents_Event
+	{
+		event _ICVVideoEvents_OnLostConnectionEventHandler OnLostConnection;
+		event _ICVVideoEvents_OnFailedConnectionEventHandler OnFailedConnection;
+		event _ICVVideoEvents_OnConnectedEventHandler OnConnected;
+		event _ICVVideoEvents_OnMouseDownEventHandler OnMouseDown;
+		event _ICVVideoEvents_OnMouseUpEventHandler OnMouseUp;
+		event _ICVVideoEvents_OnMouseMoveEventHandler OnMouseMove;
+		event _ICVVideoEvents_OnMouseDblClkEventHandler OnMouseDblClk;
+		event _ICVVideoEvents_OnExportProgressEventHandler OnExportProgress;
+		event _ICVVideoEvents_OnExportStatusEventHandler OnExportStatus;
+		event _ICVVideoEvents_OnPlaybackStreamEndEventHandler OnPlaybackStreamEnd;
+		event _ICVVideoEvents_OnCameraStatusChangedEventHandler OnCameraStatusChanged;
+		event _ICVVideoEvents_OnThumbnailSearchResultEventHandler OnThumbnailSearchResult;
+		event _ICVVideoEvents_OnPresetNameListChangeEventHandler OnPresetNameListChange;
+		event _ICVVideoEvents_OnQuickTrackStatusEventHandler OnQuickTrackStatus;
+		event _ICVVideoEvents_OnLocalRecordingCompletedEventHandler OnLocalRecordingCompleted;
+	}
+
+	// CVClientControlLib._ICVVideoEvents2_Event (interface)
+	// How .NET code subscribes to the events of _ICVVideoEvents2: the COM runtime creates the
+	// provider named here for the event source and sends each add and remove of these events to it.
+	[ComEventInterface(typeof(_ICVVideoEvents2), typeof(_ICVVideoEvents2_EventProvider))]
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
+	[ComVisible(false)]
+	public interface _ICVVideoEvents2_Event
+	{
+		event _ICVVideoEvents2_OnPlaybackPositionUpdateEventHandler OnPlaybackPositionUpdate;
+	}
 }
 
 namespace CVClientControlLib
