@@ -161,4 +161,64 @@ namespace CVServerControlLib
 
     public delegate void _ICVServerEvents3_OnEntityConfigChangeEventHandler();
     public delegate void _ICVServerEvents3_OnStoragePoolInfoUpdateEventHandler();
+
+    /// <summary>
+    /// How .NET code subscribes to the events of _ICVServerEvents: the COM runtime creates the
+    /// provider named here for the event source and sends each add and remove to it.
+    /// </summary>
+    [ComEventInterface(typeof(_ICVServerEvents), typeof(_ICVServerEvents_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
+    public interface _ICVServerEvents_Event
+    {
+        event _ICVServerEvents_OnConnectionLostEventHandler OnConnectionLost;
+        event _ICVServerEvents_OnMotionEventHandler OnMotion;
+        event _ICVServerEvents_OnAlarmEventHandler OnAlarm;
+        event _ICVServerEvents_OnSyncLostEventHandler OnSyncLost;
+        event _ICVServerEvents_OnSyncGainedEventHandler OnSyncGained;
+        event _ICVServerEvents_OnConnectionGainedEventHandler OnConnectionGained;
+        event _ICVServerEvents_OnSmartSearchProgressEventHandler OnSmartSearchProgress;
+        event _ICVServerEvents_OnSmartSearchResultEventHandler OnSmartSearchResult;
+        event _ICVServerEvents_OnSystemStatsUpdateEventHandler OnSystemStatsUpdate;
+        event _ICVServerEvents_OnVolumeInfoUpdateEventHandler OnVolumeInfoUpdate;
+        event _ICVServerEvents_OnLicenseInfoUpdateEventHandler OnLicenseInfoUpdate;
+        event _ICVServerEvents_OnConnectionInfoUpdateEventHandler OnConnectionInfoUpdate;
+        event _ICVServerEvents_OnEventInfoUpdateEventHandler OnEventInfoUpdate;
+        event _ICVServerEvents_OnCameraInfoUpdateEventHandler OnCameraInfoUpdate;
+        event _ICVServerEvents_OnSnapshotResultEventHandler OnSnapshotResult;
+        event _ICVServerEvents_OnEventDaysUpdateEventHandler OnEventDaysUpdate;
+        event _ICVServerEvents_OnVideoDaysUpdateEventHandler OnVideoDaysUpdate;
+        event _ICVServerEvents_OnLogEventsResultEventHandler OnLogEventsResult;
+        event _ICVServerEvents_OnDeleteVideoFilesResultEventHandler OnDeleteVideoFilesResult;
+        event _ICVServerEvents_OnAdminServiceTaskResultEventHandler OnAdminServiceTaskResult;
+        event _ICVServerEvents_OnServiceStartupEventHandler OnServiceStartup;
+        event _ICVServerEvents_OnServiceHeartbeatEventHandler OnServiceHeartbeat;
+        event _ICVServerEvents_OnServiceShutdownEventHandler OnServiceShutdown;
+    }
+
+    /// <summary>
+    /// How .NET code subscribes to the events of _ICVServerEvents2: the COM runtime creates the
+    /// provider named here for the event source and sends each add and remove to it.
+    /// </summary>
+    [ComEventInterface(typeof(_ICVServerEvents2), typeof(_ICVServerEvents2_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
+    public interface _ICVServerEvents2_Event
+    {
+        event _ICVServerEvents2_OnLicenseInfoUpdate2EventHandler OnLicenseInfoUpdate2;
+        event _ICVServerEvents2_OnSystemStatsUpdate2EventHandler OnSystemStatsUpdate2;
+    }
+
+    /// <summary>
+    /// How .NET code subscribes to the events of _ICVServerEvents3: the COM runtime creates the
+    /// provider named here for the event source and sends each add and remove to it.
+    /// </summary>
+    [ComEventInterface(typeof(_ICVServerEvents3), typeof(_ICVServerEvents3_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
+    public interface _ICVServerEvents3_Event
+    {
+        event _ICVServerEvents3_OnEntityConfigChangeEventHandler OnEntityConfigChange;
+        event _ICVServerEvents3_OnStoragePoolInfoUpdateEventHandler OnStoragePoolInfoUpdate;
+    }
 }
