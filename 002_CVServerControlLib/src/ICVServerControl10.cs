@@ -17,6 +17,15 @@ namespace CVServerControlLib
         /// order. Reordering, inserting or removing a member moves every later slot and calls the
         /// wrong method through early binding.
         /// </summary>
+        [DispId(1)]
+        string Server { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(2)]
+        string UserName { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(3)]
+        string Password { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
         [DispId(4)]
         void Connect();
 
@@ -205,7 +214,7 @@ namespace CVServerControlLib
         bool FilterCameraEventsByType([MarshalAs(UnmanagedType.Struct)] object EventTypes, [MarshalAs(UnmanagedType.BStr)] out string Error);
 
         [DispId(60)]
-        void GetNumberOfIoDevices(out int Count, [In, MarshalAs(UnmanagedType.BStr)] ref string Error);
+        void GetNumberOfIoDevices(out int Count, [In, Out, MarshalAs(UnmanagedType.BStr)] ref string Error);
 
         [DispId(61)]
         void TriggerOutputByGuid(Guid deviceGuid, int output, bool set, [MarshalAs(UnmanagedType.BStr)] out string Error);
@@ -236,11 +245,17 @@ namespace CVServerControlLib
         [DispId(69)]
         bool MoveFeatureKey([MarshalAs(UnmanagedType.BStr)] string sourceFeatureKey, [MarshalAs(UnmanagedType.BStr)] string destinationServerPid, int quantity, [MarshalAs(UnmanagedType.BStr)] out string replacementFeatureKey, [MarshalAs(UnmanagedType.BStr)] out string destinationServerFeatureKey, [MarshalAs(UnmanagedType.BStr)] out string Error);
 
+        [DispId(70)]
+        bool FlushOldEvents { get; set; }
+
         [DispId(72)]
         bool StartServiceListener(int endpoint, [MarshalAs(UnmanagedType.BStr)] out string Error);
 
         [DispId(73)]
         bool StopServiceListener();
+
+        [DispId(74)]
+        int HeartbeatInterval { get; set; }
 
         [DispId(75)]
         bool ResetRecordingServiceAsync([MarshalAs(UnmanagedType.BStr)] out string Error);
@@ -253,6 +268,9 @@ namespace CVServerControlLib
 
         [DispId(78)]
         void EnableEventSubscription(bool enabled);
+
+        [DispId(79)]
+        string TimeZoneKeyName { [return: MarshalAs(UnmanagedType.BStr)] get; }
 
         [DispId(80)]
         bool SetAdminServiceLanguage([MarshalAs(UnmanagedType.BStr)] string localeName, [MarshalAs(UnmanagedType.BStr)] out string Error);
@@ -268,6 +286,15 @@ namespace CVServerControlLib
 
         [DispId(85)]
         void GetTrialLicenseInfo([MarshalAs(UnmanagedType.Struct)] out object Types, [MarshalAs(UnmanagedType.Struct)] out object keys, [MarshalAs(UnmanagedType.Struct)] out object KeysUsed);
+
+        [DispId(87)]
+        string Token { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(88)]
+        bool ProxyMode { get; set; }
+
+        [DispId(89)]
+        Guid RecordingServerId { get; set; }
 
         /// <summary>
         /// This keeps the original parameters of the earlier log query, with Cameras inserted

@@ -191,12 +191,12 @@ namespace CVServerControlLib
             [In, MarshalAs(UnmanagedType.Struct)] object EventTypes,
             [Out, MarshalAs(UnmanagedType.BStr)] out string Error);
         /// <summary>
-        /// Error is declared ref, so it is marshalled in and out even though its attribute says In
-        /// only. Count is an int here, but the camera and user counts are Int16.
+        /// Error is declared ref and marshalled in and out. Count is an int here, but the camera and
+        /// user counts are Int16.
         /// </summary>
         [DispId(60)]
         void GetNumberOfIoDevices(out int Count,
-            [In, MarshalAs(UnmanagedType.BStr)] ref string Error);
+            [In, Out, MarshalAs(UnmanagedType.BStr)] ref string Error);
         /// <summary>
         /// The Guid is passed by value as a 16-byte structure.
         /// </summary>

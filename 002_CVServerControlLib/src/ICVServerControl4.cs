@@ -274,7 +274,7 @@ namespace CVServerControlLib
         [DispId(60)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void GetNumberOfIoDevices([Out] out int Count,
-                                     [In, MarshalAs(UnmanagedType.BStr)] ref string Error);
+                                     [In, Out, MarshalAs(UnmanagedType.BStr)] ref string Error);
 
         /// <summary>
         /// The output is named either by device Guid or, in TriggerOutputByIndex, by position. The

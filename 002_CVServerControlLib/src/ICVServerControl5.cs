@@ -358,12 +358,12 @@ namespace CVServerControlLib
 			[MarshalAs(UnmanagedType.BStr)] out string Error);
 
 		/// <summary>
-		/// Error is marked In only. Under that marshalling, the string is sent to the server and
-		/// changes made there are not copied back to the caller.
+		/// Error is marked In and Out: the string is sent to the server and what the server puts
+		/// there is copied back to the caller.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(60)]
-		void GetNumberOfIoDevices(out int Count, [MarshalAs(UnmanagedType.BStr)] [In] ref string Error);
+		void GetNumberOfIoDevices(out int Count, [MarshalAs(UnmanagedType.BStr)] [In] [Out] ref string Error);
 
 		/// <summary>
 		/// A Guid is marshalled as the 16-byte GUID structure, and set is a bool.

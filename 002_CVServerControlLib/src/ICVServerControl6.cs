@@ -278,11 +278,11 @@ namespace CVServerControlLib {
         new bool FilterCameraEventsByType([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)] object EventTypes, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] out string Error);
         
         /// <summary>
-        /// Unlike most members, Error here is a ref parameter without OutAttribute. Under the
-        /// default marshalling for ref strings it still flows back to the caller.
+        /// Unlike most members, Error here is a ref parameter: it flows to the server and back to
+        /// the caller.
         /// </summary>
         [System.Runtime.InteropServices.DispIdAttribute(60)]
-        new void GetNumberOfIoDevices(out int Count, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] ref string Error);
+        new void GetNumberOfIoDevices(out int Count, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.OutAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] ref string Error);
         
         /// <summary>
         /// The output is picked either by device Guid or by position through TriggerOutputByIndex;

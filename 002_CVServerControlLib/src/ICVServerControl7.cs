@@ -188,7 +188,7 @@ namespace CVServerControlLib
         /// initialised string.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), DispId(60)]
-        void GetNumberOfIoDevices(out int Count, [In, MarshalAs(UnmanagedType.BStr)] ref string Error);
+        void GetNumberOfIoDevices(out int Count, [In, Out, MarshalAs(UnmanagedType.BStr)] ref string Error);
         /// <summary>
         /// The Guid is marshalled by value as a 16-byte GUID structure.
         /// </summary>

@@ -340,7 +340,7 @@ namespace CVServerControlLib
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(60)]
-        void GetNumberOfIoDevices(out int Count, [In] [MarshalAs(UnmanagedType.BStr)] ref string Error);
+        void GetNumberOfIoDevices(out int Count, [In] [Out] [MarshalAs(UnmanagedType.BStr)] ref string Error);
 
         /// <summary>
         /// The "@" prefix lets the C# keyword "set" be used as a parameter name. The name on the

@@ -296,7 +296,7 @@ namespace CVServerControlLib
 
         [DispId(60)]
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void GetNumberOfIoDevices(out int Count, [In][MarshalAs(UnmanagedType.BStr)] ref string Error);
+        void GetNumberOfIoDevices(out int Count, [In][Out][MarshalAs(UnmanagedType.BStr)] ref string Error);
 
         [DispId(61)]
         [MethodImpl(MethodImplOptions.InternalCall)]
