@@ -264,10 +264,9 @@ namespace CVClientControlLib
 		private void Init()
 		{
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
-			Guid iid;
-			iid = new Guid(new byte[] { 80, 10, 105, 177, 134, 1, 158, 0x48, 0xa5, 0xc2, 0x2c, 130, 0xa1, 0x9e, 0x5b, 0xb1 });
-			// Finds the container's connection point for the interface identified by these bytes;
-			// the sink helpers passed to Advise must implement that event interface.
+			Guid iid = typeof(_ICVVideoEvents2).GUID;
+			// Finds the container's connection point for that event interface; the sink helpers
+			// passed to Advise must implement it.
 			m_ConnectionPointContainer.FindConnectionPoint(ref iid, out connectionPoint);
 			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)connectionPoint;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();

@@ -84,7 +84,7 @@ namespace CVClientControlLib
 
 			// Interface ID of the event interface whose connection point is looked up in the
 			// container.
-			Guid SrcGuid = new Guid(new byte[] {0x55,0x05,0x0c1,0x76,0x0d,0x05,0x7c,0x4b,0x098,0x0fb,0x0ca,0x0d0,0x04f,0x017,0x05b,0x087});
+			Guid SrcGuid = typeof(_ICVVideoEvents).GUID;
 			// The ComTypes declaration returns nothing, so a failed lookup surfaces as a
 			// COMException. m_ConnectionPoint then stays null and the next add call runs Init
 			// again.

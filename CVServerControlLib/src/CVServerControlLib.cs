@@ -58,9 +58,9 @@ namespace CVServerControlLib {
 
         private void Init() {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp = null;
-            // Fixed identifier of the event interface whose connection point is requested from the
+            // Identifier of the event interface whose connection point is requested from the
             // container.
-            System.Guid tmpGuid = new System.Guid(new byte[] { 185, 142, 210, 236, 178, 133, 116, 68, 149, 179, 250, 122, 160, 30, 83, 6 });
+            System.Guid tmpGuid = typeof(_ICVServerEvents2).GUID;
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref tmpGuid, out tmp);
             // Holds the connection point until the last handler is removed, when it is released
             // through Marshal.ReleaseComObject.
@@ -279,9 +279,9 @@ namespace CVServerControlLib {
 
         private void Init() {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp = null;
-            // Fixed identifier of the second event interface; everything else mirrors the provider
+            // Identifier of this provider's event interface; everything else mirrors the provider
             // above.
-            System.Guid tmpGuid = new System.Guid(new byte[] { 201, 9, 19, 169, 216, 249, 21, 70, 182, 114, 48, 212, 33, 40, 245, 95 });
+            System.Guid tmpGuid = typeof(_ICVServerEvents3).GUID;
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref tmpGuid, out tmp);
             this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmp));
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();

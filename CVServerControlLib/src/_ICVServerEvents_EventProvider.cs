@@ -23,12 +23,9 @@ namespace CVServerControlLib {
             // with an empty one. The null check in every add method is what keeps it from being
             // called while helpers, and their cookies, are still in the list.
             IConnectionPoint pConnectionPoint = null; 
-            // These 16 bytes form the interface identifier that FindConnectionPoint looks up on
-            // the server's container. Every event in this class goes through that one connection
-            // point, so changing the bytes moves all subscriptions at once.
-            Guid g = new Guid(new Byte[] {
-                0xa8, 0xf4, 0xe6, 0x52, 0xcb, 0xfa, 0x5a, 0x4f, 
-                0x9f, 0xd3, 0x1c, 0x13, 0x33, 0xf4, 0xa5, 0x8d}); 
+            // The interface identifier that FindConnectionPoint looks up on the server's
+            // container. Every event in this class goes through that one connection point.
+            Guid g = typeof(_ICVServerEvents).GUID;
             
             ((IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref g, out pConnectionPoint); 
             // The container is read through a weak reference, so this lookup needs the caller to
