@@ -268,7 +268,7 @@ namespace CVClientControlLib
 			// Finds the container's connection point for that event interface; the sink helpers
 			// passed to Advise must implement it.
 			m_ConnectionPointContainer.FindConnectionPoint(ref iid, out connectionPoint);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)connectionPoint;
+			m_ConnectionPoint = connectionPoint;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 

@@ -7,7 +7,7 @@ namespace CVClientControlLib
 	using System.Runtime.InteropServices;
 	using System.Runtime.InteropServices.ComTypes;
 
-	[TypeLibType(((short)(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FRestricted | TypeLibTypeFlags.FNonExtensible)))]
+	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FRestricted | TypeLibTypeFlags.FNonExtensible)]
 	internal sealed partial class _ICVVideoEvents_EventProvider : IDisposable
 	{
 		#region Fields
@@ -90,7 +90,7 @@ namespace CVClientControlLib
 			// again.
 			m_ConnectionPointContainer.FindConnectionPoint(ref SrcGuid, out connectionPoint);
 
-			m_ConnectionPoint = (IConnectionPoint)connectionPoint;
+			m_ConnectionPoint = connectionPoint;
 			// Init runs only while m_ConnectionPoint is null, and the list is null at the same
 			// times, so a fresh list never replaces live helpers.
 			m_aEventSinkHelpers = new System.Collections.ArrayList();

@@ -64,7 +64,7 @@ namespace CVServerControlLib {
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref tmpGuid, out tmp);
             // Holds the connection point until the last handler is removed, when it is released
             // through Marshal.ReleaseComObject.
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmp));
+            this.m_ConnectionPoint = tmp;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -283,7 +283,7 @@ namespace CVServerControlLib {
             // above.
             System.Guid tmpGuid = typeof(_ICVServerEvents3).GUID;
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref tmpGuid, out tmp);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmp));
+            this.m_ConnectionPoint = tmp;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         

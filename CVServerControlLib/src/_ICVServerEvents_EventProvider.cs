@@ -31,7 +31,7 @@ namespace CVServerControlLib {
             // The container is read through a weak reference, so this lookup needs the caller to
             // still hold the server object. If FindConnectionPoint fails it throws before this
             // assignment, m_ConnectionPoint stays null, and the next add tries Init again.
-            m_ConnectionPoint = (IConnectionPoint)pConnectionPoint;
+            m_ConnectionPoint = pConnectionPoint;
             // One list serves every event kind. Each entry carries exactly one delegate and the
             // cookie from its own Advise call.
             m_aEventSinkHelpers = new ArrayList(); 
