@@ -308,7 +308,7 @@ namespace CVClientControlLib
 		public void remove_OnPlaybackPositionUpdate(_ICVVideoEvents2_OnPlaybackPositionUpdateEventHandler handler)
 		{
 			int count;
-			int num;
+			int index;
 			_ICVVideoEvents2_SinkHelper helper;
 			Monitor.Enter(this);
 			try
@@ -318,9 +318,9 @@ namespace CVClientControlLib
 				if (m_aEventSinkHelpers != null)
 				{
 					count = m_aEventSinkHelpers.Count;
-					for (num = 0; num < count; num++)
+					for (index = 0; index < count; index++)
 					{
-						helper = (_ICVVideoEvents2_SinkHelper)m_aEventSinkHelpers[num];
+						helper = (_ICVVideoEvents2_SinkHelper)m_aEventSinkHelpers[index];
 						// Delegate equality compares target and method, so a handler built again
 						// from the same method on the same object matches here.
 						if (helper.m_OnPlaybackPositionUpdateDelegate != null && helper.m_OnPlaybackPositionUpdateDelegate.Equals(handler))
@@ -328,7 +328,7 @@ namespace CVClientControlLib
 							// Only the first sink whose delegate equals the handler is removed and
 							// unadvised; a handler added twice needs two remove calls, since each
 							// add creates its own sink and cookie.
-							m_aEventSinkHelpers.RemoveAt(num);
+							m_aEventSinkHelpers.RemoveAt(index);
 							m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 							// When the list held only this one sink before removal, the connection
 							// point is released and both fields are cleared, so the next add call
@@ -381,9 +381,9 @@ namespace CVClientControlLib
 				if (m_ConnectionPoint != null)
 				{
 					int count = m_aEventSinkHelpers.Count;
-					for (int num = 0; num < count; num++)
+					for (int index = 0; index < count; index++)
 					{
-						_ICVVideoEvents2_SinkHelper helper = (_ICVVideoEvents2_SinkHelper)m_aEventSinkHelpers[num];
+						_ICVVideoEvents2_SinkHelper helper = (_ICVVideoEvents2_SinkHelper)m_aEventSinkHelpers[index];
 						m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 					}
 					Marshal.ReleaseComObject(m_ConnectionPoint);

@@ -57,36 +57,36 @@ namespace CVServerControlLib {
         private System.Collections.ArrayList m_aEventSinkHelpers;
 
         private void Init() {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp = null;
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
             // Identifier of the event interface whose connection point is requested from the
             // container.
-            System.Guid tmpGuid = typeof(_ICVServerEvents2).GUID;
-            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref tmpGuid, out tmp);
+            System.Guid iid = typeof(_ICVServerEvents2).GUID;
+            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref iid, out connectionPoint);
             // Holds the connection point until the last handler is removed, when it is released
             // through Marshal.ReleaseComObject.
-            this.m_ConnectionPoint = tmp;
+            this.m_ConnectionPoint = connectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
         public void add_OnLicenseInfoUpdate2(_ICVServerEvents2_OnLicenseInfoUpdate2EventHandler value) {
-            bool f = false;
+            bool lockTaken = false;
             try {
                 // Every add and remove locks on this provider, so Init, the sink list and the
                 // connection point change under one lock.
-                System.Threading.Monitor.Enter(this, ref f);
+                System.Threading.Monitor.Enter(this, ref lockTaken);
                 // The connection point and the sink list are created lazily on the first
                 // subscription, and again after the last unsubscription has cleared them.
                 if ((this.m_ConnectionPoint == null)) {
                     this.Init();
                 }
                 _ICVServerEvents2_SinkHelper eventSink = new _ICVServerEvents2_SinkHelper();
-                int tmp = 0;
+                int cookie = 0;
                 // Each handler gets its own sink and its own Advise call, so the source keeps one
                 // connection per subscribed handler, not one per provider.
-                this.m_ConnectionPoint.Advise(eventSink, out tmp);
+                this.m_ConnectionPoint.Advise(eventSink, out cookie);
                 // The cookie is kept on the sink because Unadvise needs exactly this value to
                 // detach the same connection later.
-                eventSink.m_dwCookie = tmp;
+                eventSink.m_dwCookie = cookie;
                 eventSink.m_OnLicenseInfoUpdate2Delegate = value;
                 // The sink is added to the list only after Advise returns; if Advise throws,
                 // nothing is recorded, and the finally block still releases the lock.
@@ -95,16 +95,16 @@ namespace CVServerControlLib {
             finally {
                 // Exit runs only if Enter really took the lock, so an exception during Enter does
                 // not cause an unbalanced Exit.
-                if (f) {
+                if (lockTaken) {
                     System.Threading.Monitor.Exit(this);
                 }
             }
         }
         
         public void remove_OnLicenseInfoUpdate2(_ICVServerEvents2_OnLicenseInfoUpdate2EventHandler value) {
-            bool f = false;
+            bool lockTaken = false;
             try {
-                System.Threading.Monitor.Enter(this, ref f);
+                System.Threading.Monitor.Enter(this, ref lockTaken);
                 // The list is null before the first add and after the last remove, so removing a
                 // handler that was never added does nothing.
                 if ((this.m_aEventSinkHelpers != null)) {
@@ -136,37 +136,37 @@ namespace CVServerControlLib {
                 }
             }
             finally {
-                if (f) {
+                if (lockTaken) {
                     System.Threading.Monitor.Exit(this);
                 }
             }
         }
         
         public void add_OnSystemStatsUpdate2(_ICVServerEvents2_OnSystemStatsUpdate2EventHandler value) {
-            bool f = false;
+            bool lockTaken = false;
             try {
-                System.Threading.Monitor.Enter(this, ref f);
+                System.Threading.Monitor.Enter(this, ref lockTaken);
                 if ((this.m_ConnectionPoint == null)) {
                     this.Init();
                 }
                 _ICVServerEvents2_SinkHelper eventSink = new _ICVServerEvents2_SinkHelper();
-                int tmp = 0;
-                this.m_ConnectionPoint.Advise(eventSink, out tmp);
-                eventSink.m_dwCookie = tmp;
+                int cookie = 0;
+                this.m_ConnectionPoint.Advise(eventSink, out cookie);
+                eventSink.m_dwCookie = cookie;
                 eventSink.m_OnSystemStatsUpdate2Delegate = value;
                 this.m_aEventSinkHelpers.Add(eventSink);
             }
             finally {
-                if (f) {
+                if (lockTaken) {
                     System.Threading.Monitor.Exit(this);
                 }
             }
         }
         
         public void remove_OnSystemStatsUpdate2(_ICVServerEvents2_OnSystemStatsUpdate2EventHandler value) {
-            bool f = false;
+            bool lockTaken = false;
             try {
-                System.Threading.Monitor.Enter(this, ref f);
+                System.Threading.Monitor.Enter(this, ref lockTaken);
                 if ((this.m_aEventSinkHelpers != null)) {
                     int count = this.m_aEventSinkHelpers.Count;
                     int index = 0;
@@ -187,7 +187,7 @@ namespace CVServerControlLib {
                 }
             }
             finally {
-                if (f) {
+                if (lockTaken) {
                     System.Threading.Monitor.Exit(this);
                 }
             }
@@ -212,9 +212,9 @@ namespace CVServerControlLib {
         /// point. As in a finalizer, a failure here is swallowed.
         /// </summary>
         public void Finalize() {
-            bool f = false;
+            bool lockTaken = false;
             try {
-                System.Threading.Monitor.Enter(this, ref f);
+                System.Threading.Monitor.Enter(this, ref lockTaken);
                 if (this.m_ConnectionPoint != null) {
                     int count = this.m_aEventSinkHelpers.Count;
                     for (int index = 0; index < count; index++) {
@@ -227,7 +227,7 @@ namespace CVServerControlLib {
             catch (System.Exception) {
             }
             finally {
-                if (f) {
+                if (lockTaken) {
                     System.Threading.Monitor.Exit(this);
                 }
             }
@@ -278,42 +278,42 @@ namespace CVServerControlLib {
         private System.Collections.ArrayList m_aEventSinkHelpers;
 
         private void Init() {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp = null;
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
             // Identifier of this provider's event interface; everything else mirrors the provider
             // above.
-            System.Guid tmpGuid = typeof(_ICVServerEvents3).GUID;
-            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref tmpGuid, out tmp);
-            this.m_ConnectionPoint = tmp;
+            System.Guid iid = typeof(_ICVServerEvents3).GUID;
+            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref iid, out connectionPoint);
+            this.m_ConnectionPoint = connectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
         public void add_OnEntityConfigChange(_ICVServerEvents3_OnEntityConfigChangeEventHandler value) {
-            bool f = false;
+            bool lockTaken = false;
             try {
-                System.Threading.Monitor.Enter(this, ref f);
+                System.Threading.Monitor.Enter(this, ref lockTaken);
                 if ((this.m_ConnectionPoint == null)) {
                     this.Init();
                 }
                 // As above, one sink and one Advise per handler; the cookie is stored for the
                 // matching Unadvise.
                 _ICVServerEvents3_SinkHelper eventSink = new _ICVServerEvents3_SinkHelper();
-                int tmp = 0;
-                this.m_ConnectionPoint.Advise(eventSink, out tmp);
-                eventSink.m_dwCookie = tmp;
+                int cookie = 0;
+                this.m_ConnectionPoint.Advise(eventSink, out cookie);
+                eventSink.m_dwCookie = cookie;
                 eventSink.m_OnEntityConfigChangeDelegate = value;
                 this.m_aEventSinkHelpers.Add(eventSink);
             }
             finally {
-                if (f) {
+                if (lockTaken) {
                     System.Threading.Monitor.Exit(this);
                 }
             }
         }
         
         public void remove_OnEntityConfigChange(_ICVServerEvents3_OnEntityConfigChangeEventHandler value) {
-            bool f = false;
+            bool lockTaken = false;
             try {
-                System.Threading.Monitor.Enter(this, ref f);
+                System.Threading.Monitor.Enter(this, ref lockTaken);
                 if ((this.m_aEventSinkHelpers != null)) {
                     int count = this.m_aEventSinkHelpers.Count;
                     int index = 0;
@@ -336,37 +336,37 @@ namespace CVServerControlLib {
                 }
             }
             finally {
-                if (f) {
+                if (lockTaken) {
                     System.Threading.Monitor.Exit(this);
                 }
             }
         }
         
         public void add_OnStoragePoolInfoUpdate(_ICVServerEvents3_OnStoragePoolInfoUpdateEventHandler value) {
-            bool f = false;
+            bool lockTaken = false;
             try {
-                System.Threading.Monitor.Enter(this, ref f);
+                System.Threading.Monitor.Enter(this, ref lockTaken);
                 if ((this.m_ConnectionPoint == null)) {
                     this.Init();
                 }
                 _ICVServerEvents3_SinkHelper eventSink = new _ICVServerEvents3_SinkHelper();
-                int tmp = 0;
-                this.m_ConnectionPoint.Advise(eventSink, out tmp);
-                eventSink.m_dwCookie = tmp;
+                int cookie = 0;
+                this.m_ConnectionPoint.Advise(eventSink, out cookie);
+                eventSink.m_dwCookie = cookie;
                 eventSink.m_OnStoragePoolInfoUpdateDelegate = value;
                 this.m_aEventSinkHelpers.Add(eventSink);
             }
             finally {
-                if (f) {
+                if (lockTaken) {
                     System.Threading.Monitor.Exit(this);
                 }
             }
         }
         
         public void remove_OnStoragePoolInfoUpdate(_ICVServerEvents3_OnStoragePoolInfoUpdateEventHandler value) {
-            bool f = false;
+            bool lockTaken = false;
             try {
-                System.Threading.Monitor.Enter(this, ref f);
+                System.Threading.Monitor.Enter(this, ref lockTaken);
                 if ((this.m_aEventSinkHelpers != null)) {
                     int count = this.m_aEventSinkHelpers.Count;
                     int index = 0;
@@ -387,7 +387,7 @@ namespace CVServerControlLib {
                 }
             }
             finally {
-                if (f) {
+                if (lockTaken) {
                     System.Threading.Monitor.Exit(this);
                 }
             }
@@ -411,9 +411,9 @@ namespace CVServerControlLib {
         /// point. As in a finalizer, a failure here is swallowed.
         /// </summary>
         public void Finalize() {
-            bool f = false;
+            bool lockTaken = false;
             try {
-                System.Threading.Monitor.Enter(this, ref f);
+                System.Threading.Monitor.Enter(this, ref lockTaken);
                 if (this.m_ConnectionPoint != null) {
                     int count = this.m_aEventSinkHelpers.Count;
                     for (int index = 0; index < count; index++) {
@@ -426,7 +426,7 @@ namespace CVServerControlLib {
             catch (System.Exception) {
             }
             finally {
-                if (f) {
+                if (lockTaken) {
                     System.Threading.Monitor.Exit(this);
                 }
             }

@@ -25,9 +25,9 @@ namespace CVServerControlLib {
             IConnectionPoint pConnectionPoint = null; 
             // The interface identifier that FindConnectionPoint looks up on the server's
             // container. Every event in this class goes through that one connection point.
-            Guid g = typeof(_ICVServerEvents).GUID;
+            Guid iid = typeof(_ICVServerEvents).GUID;
             
-            ((IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref g, out pConnectionPoint); 
+            ((IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref iid, out pConnectionPoint); 
             // The container is read through a weak reference, so this lookup needs the caller to
             // still hold the server object. If FindConnectionPoint fails it throws before this
             // assignment, m_ConnectionPoint stays null, and the next add tries Init again.
@@ -1305,10 +1305,10 @@ namespace CVServerControlLib {
         /// </summary>
         public void Finalize()
         {
-            bool f = false;
+            bool lockTaken = false;
             try
             {
-                System.Threading.Monitor.Enter(this, ref f);
+                System.Threading.Monitor.Enter(this, ref lockTaken);
                 if (this.m_ConnectionPoint != null)
                 {
                     int count = this.m_aEventSinkHelpers.Count;
@@ -1325,7 +1325,7 @@ namespace CVServerControlLib {
             }
             finally
             {
-                if (f)
+                if (lockTaken)
                 {
                     System.Threading.Monitor.Exit(this);
                 }
