@@ -1582,7 +1582,7 @@ namespace AxCVClientControlLib
 		}
 
 		/// <summary>
-		/// Subscribes to the control's event interface so its events reach the public events below.
+		/// Subscribes to the control's event interface so its events reach the public events above.
 		/// The multicaster is given this wrapper and forwards each event to the matching
 		/// RaiseOnOn... method. The cookie must be kept so that DetachSink can undo the
 		/// subscription. Any exception is discarded, so a failed subscription leaves the wrapper

@@ -2,7 +2,7 @@ using AxCVClientControlLib;
 namespace AxCVClientControlLib
 {
     /// <summary>
-    /// In the shown multicaster, sender is always the owning AxCVVideo instance.
+    /// AxCVVideoEventMulticaster always passes the owning AxCVVideo instance as sender.
     /// </summary>
     public delegate void _ICVVideoEvents_OnFailedConnectionEventHandler(System.Object sender, _ICVVideoEvents_OnFailedConnectionEvent e);
 }

@@ -4,9 +4,9 @@ using System.Runtime.InteropServices;
 namespace CVServerControlLib
 {
     /// <summary>
-    /// ComImport binds this interface to an existing COM class by the Guid below, so the Guid must
-    /// stay unchanged. FDual with FDispatchable allows calls both through the vtable and through
-    /// IDispatch.
+    /// ComImport binds this interface to the server's COM interface by the Guid below, so the
+    /// Guid must stay unchanged. FDual with FDispatchable allows calls both through the vtable and
+    /// through IDispatch.
     /// </summary>
     [ComImport]
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
@@ -125,7 +125,7 @@ namespace CVServerControlLib
             [Optional, DefaultParameterValue(-1)] int Height);
         /// <summary>
         /// Buffer comes back as a VARIANT and Error as a BSTR. The bool result and Error are the
-        /// only failure reports shown here.
+        /// only failure reports.
         /// </summary>
         [DispId(44)]
         bool GetSnapshot(int Camera,

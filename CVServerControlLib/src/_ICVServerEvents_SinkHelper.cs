@@ -496,7 +496,7 @@ namespace CVServerControlLib
         {
             // Every field starts empty, so a new sink drops every event until handlers are
             // assigned. The cookie also starts at zero and is not read or changed by any of the
-            // event methods shown here.
+            // event methods.
             m_dwCookie = 0;
             m_OnConnectionLostDelegate = null;
             m_OnMotionDelegate = null;
