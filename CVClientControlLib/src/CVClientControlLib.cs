@@ -5,77 +5,57 @@ using System.Threading;
 
 namespace CVClientControlLib
 {
-	// CVClientControlLib.ExportStatus (enum)
 	public enum ExportStatus
 	{
-		// CVClientControlLib.ExportStatus.ExportDone
 		ExportDone = 0,
 
-		// CVClientControlLib.ExportStatus.ExportWarning
 		ExportWarning = 1,
 
-		// CVClientControlLib.ExportStatus.ExportError
 		ExportError = 2
 	}
-	// CVClientControlLib.MouseButtons (enum)
 	public enum MouseButtons
 	{
-		// CVClientControlLib.MouseButtons.CVV_MB_LEFT
 		CVV_MB_LEFT = 1,
 
-		// CVClientControlLib.MouseButtons.CVV_MB_RIGHT
 		CVV_MB_RIGHT = 2
 	}
-	// CVClientControlLib.ViewOptions (enum)
 	public enum ViewOptions
 	{
 	}
-	// CVClientControlLib.ConnectResults (enum)
 	public enum ConnectResults
 	{
 	}
-	// CVClientControlLib.TimeZoneType (enum)
 	public enum TimeZoneType
 	{
 	}
-	// CVClientControlLib.DewarpOptions (enum)
 	public enum DewarpOptions
 	{
 	}
-	// CVClientControlLib.DewarpViewType (enum)
 	public enum DewarpViewType
 	{
 	}
-	// CVClientControlLib.CompressionType (enum)
 	public enum CompressionType
 	{
 	}
-	// CVClientControlLib.VideoOverlay (enum)
 	public enum VideoOverlay
 	{
 	}
-	// CVClientControlLib.VideoOverlayPosition (enum)
 	public enum VideoOverlayPosition
 	{
 	}
-	// CVClientControlLib.Transcoder (enum)
 	public enum Transcoder
 	{
 	}
-	// CVClientControlLib.VideoRendererOption (enum)
 	public enum VideoRendererOption
 	{
 	}
-	// CVClientControlLib.LocalRecordingArgs (struct)
 	public struct LocalRecordingArgs
 	{
 	}
-	// CVClientControlLib.MediaEncryptionArgs (struct)
 	public struct MediaEncryptionArgs
 	{
 	}
 
-	// CVClientControlLib._ICVVideoEvents (interface)
 	[ComImport]
 	[Guid("76C10555-050D-4B7C-98FB-CAD04F175B87")]
 	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
@@ -143,7 +123,6 @@ namespace CVClientControlLib
 		void OnLocalRecordingCompleted();
 	}
 
-	// CVClientControlLib._ICVVideoEvents2 (interface)
 	[ComImport]
 	[Guid("B1690A50-0186-489E-A5C2-2C82A19E5BB1")]
 	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
@@ -155,40 +134,23 @@ namespace CVClientControlLib
 		void OnPlaybackPositionUpdate([In] DateTime date);
 	}
 
-	// CVClientControlLib._ICVVideoEvents_OnLostConnectionEventHandler (delegate)
 	public delegate void _ICVVideoEvents_OnLostConnectionEventHandler();
-	// CVClientControlLib._ICVVideoEvents_OnFailedConnectionEventHandler (delegate)
 	public delegate void _ICVVideoEvents_OnFailedConnectionEventHandler(int Reason);
-	// CVClientControlLib._ICVVideoEvents_OnConnectedEventHandler (delegate)
 	public delegate void _ICVVideoEvents_OnConnectedEventHandler();
-	// CVClientControlLib._ICVVideoEvents_OnMouseDownEventHandler (delegate)
 	public delegate void _ICVVideoEvents_OnMouseDownEventHandler(MouseButtons Button);
-	// CVClientControlLib._ICVVideoEvents_OnMouseUpEventHandler (delegate)
 	public delegate void _ICVVideoEvents_OnMouseUpEventHandler(MouseButtons Button);
-	// CVClientControlLib._ICVVideoEvents_OnMouseMoveEventHandler (delegate)
 	public delegate void _ICVVideoEvents_OnMouseMoveEventHandler(short X, short Y);
-	// CVClientControlLib._ICVVideoEvents_OnMouseDblClkEventHandler (delegate)
 	public delegate void _ICVVideoEvents_OnMouseDblClkEventHandler(MouseButtons Button);
-	// CVClientControlLib._ICVVideoEvents_OnExportProgressEventHandler (delegate)
 	public delegate void _ICVVideoEvents_OnExportProgressEventHandler(uint exportId, DateTime Position);
-	// CVClientControlLib._ICVVideoEvents_OnExportStatusEventHandler (delegate)
 	public delegate void _ICVVideoEvents_OnExportStatusEventHandler(uint exportId, ExportStatus ExportStatus, string error);
-	// CVClientControlLib._ICVVideoEvents_OnPlaybackStreamEndEventHandler (delegate)
 	public delegate void _ICVVideoEvents_OnPlaybackStreamEndEventHandler(DateTime Position);
-	// CVClientControlLib._ICVVideoEvents_OnCameraStatusChangedEventHandler (delegate)
 	public delegate void _ICVVideoEvents_OnCameraStatusChangedEventHandler(int CameraStatus);
-	// CVClientControlLib._ICVVideoEvents_OnThumbnailSearchResultEventHandler (delegate)
 	public delegate void _ICVVideoEvents_OnThumbnailSearchResultEventHandler(DateTime ThumbnailStart, DateTime ThumbnailEnd, object Thumbnail, bool isLast, string error);
-	// CVClientControlLib._ICVVideoEvents_OnPresetNameListChangeEventHandler (delegate)
 	public delegate void _ICVVideoEvents_OnPresetNameListChangeEventHandler(object PresetNameList);
-	// CVClientControlLib._ICVVideoEvents_OnQuickTrackStatusEventHandler (delegate)
 	public delegate void _ICVVideoEvents_OnQuickTrackStatusEventHandler(bool Success, string error);
-	// CVClientControlLib._ICVVideoEvents_OnLocalRecordingCompletedEventHandler (delegate)
 	public delegate void _ICVVideoEvents_OnLocalRecordingCompletedEventHandler();
-	// CVClientControlLib._ICVVideoEvents2_OnPlaybackPositionUpdateEventHandler (delegate)
 	public delegate void _ICVVideoEvents2_OnPlaybackPositionUpdateEventHandler(DateTime date);
 
-	// CVClientControlLib._ICVVideoEvents_Event (interface)
 	// How .NET code subscribes to the events of _ICVVideoEvents: the COM runtime creates the provider
 	// named here for the event source and sends each add and remove of these events to it.
 	[ComEventInterface(typeof(_ICVVideoEvents), typeof(_ICVVideoEvents_EventProvider))]
@@ -213,7 +175,6 @@ namespace CVClientControlLib
 		event _ICVVideoEvents_OnLocalRecordingCompletedEventHandler OnLocalRecordingCompleted;
 	}
 
-	// CVClientControlLib._ICVVideoEvents2_Event (interface)
 	// How .NET code subscribes to the events of _ICVVideoEvents2: the COM runtime creates the
 	// provider named here for the event source and sends each add and remove of these events to it.
 	[ComEventInterface(typeof(_ICVVideoEvents2), typeof(_ICVVideoEvents2_EventProvider))]
@@ -227,7 +188,6 @@ namespace CVClientControlLib
 
 namespace CVClientControlLib
 {
-	// CVClientControlLib._ICVVideoEvents2_SinkHelper (class)
 	[TypeLibType(TypeLibTypeFlags.FHidden), ClassInterface(ClassInterfaceType.None)]
 	public sealed class _ICVVideoEvents2_SinkHelper : _ICVVideoEvents2
 	{
@@ -249,7 +209,6 @@ namespace CVClientControlLib
 		}
 	}
 
-	// CVClientControlLib._ICVVideoEvents2_EventProvider (class)
 	internal sealed partial class _ICVVideoEvents2_EventProvider : IDisposable
 	{
 		// The event source, the connection point found on it, and one sink helper per handler.
@@ -399,7 +358,6 @@ namespace CVClientControlLib
 		}
 	}
 
-	// CVClientControlLib._ICVVideoEvents_SinkHelper (class)
 	[ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FHidden)]
 	public sealed class _ICVVideoEvents_SinkHelper : _ICVVideoEvents
 	{

@@ -4,7 +4,6 @@ using System.Runtime.CompilerServices;
 
 namespace CVClientControlLib
 {
-	// CVClientControlLib.ICVVideo11 (interface)
 	// The video control's interface as AxCVVideo calls it: the members it uses, with the types it
 	// passes and gets back. The source holds neither its interface id nor its methods' DispIds, so
 	// the Guid below is a new one and the methods carry no DispId.
