@@ -1,6 +1,5 @@
 using System.Runtime.InteropServices;
 using CVClientControlLib;
-using AxCVClientControlLib;
 
 namespace AxCVClientControlLib
 {

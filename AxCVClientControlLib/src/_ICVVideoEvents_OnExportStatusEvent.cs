@@ -1,5 +1,4 @@
 using CVClientControlLib;
-using AxCVClientControlLib;
 namespace AxCVClientControlLib
 {
     /// <summary>

@@ -1,4 +1,3 @@
-using AxCVClientControlLib;
 namespace AxCVClientControlLib
 {
     /// <summary>

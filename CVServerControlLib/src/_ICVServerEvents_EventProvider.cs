@@ -2,7 +2,6 @@ using System;
 using System.Collections; 
 using System.Runtime.InteropServices; 
 using System.Runtime.InteropServices.ComTypes; 
-using CVServerControlLib; 
 
 namespace CVServerControlLib {
     [ClassInterfaceAttribute(ClassInterfaceType.None)]

@@ -3,8 +3,6 @@ namespace CVServerControlLib
     using System;
     using System.Runtime.InteropServices;
 
-    using CVServerControlLib;
-
     /// <summary>
     /// Receives the server events and forwards each one to the delegate registered for it.
     /// </summary>
